@@ -33,6 +33,7 @@ public class EndLevel : MonoBehaviour
     // Clearing the resume keys means the next Start begins a fresh game.
     PlayerPrefs.DeleteKey(scene.name + "_time_spent");
     PlayerPrefs.DeleteKey(scene.name + "_x_position");
+    PlayerPrefs.DeleteKey(scene.name + "_y_position");
     PlayerPrefs.DeleteKey(scene.name + "_z_position");
   }
 }

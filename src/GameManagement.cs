@@ -38,7 +38,8 @@ public class GameManagement : MonoBehaviour
 
         // initialize global variables for tracking time
         GlobalVariables.levelTimer = 0;
-        GlobalVariables.updateTimer = true;
+        // The clock neither counts nor saves until GameLoad or GameNew starts it.
+        GlobalVariables.updateTimer = false;
 
         // check for saved data and ask if they'd like to resume a saved game
         if (PlayerPrefs.HasKey(activeScene.name + "_time_spent") && PlayerPrefs.HasKey(activeScene.name + "_x_position") && PlayerPrefs.HasKey(activeScene.name + "_z_position")) {
@@ -191,6 +192,7 @@ public class GameManagement : MonoBehaviour
         player.transform.position = new Vector3(PlayerPrefs.GetFloat(activeScene.name + "_x_position"), PlayerPrefs.GetFloat(activeScene.name + "_y_position"), PlayerPrefs.GetFloat(activeScene.name + "_z_position"));
         // Replaces the zero set in Start, so counting carries on from the saved time.
         GlobalVariables.levelTimer = PlayerPrefs.GetFloat(activeScene.name + "_time_spent");
+        GlobalVariables.updateTimer = true;
         loadDialog.SetActive(false);
         // The marker is hidden because the hint view is not opened on load, unlike in GameNew.
         playerMarker.SetActive(false);
@@ -460,6 +462,8 @@ public class GameManagement : MonoBehaviour
             int rand = Random.Range(0, 10);
             player.transform.position = pos[rand];
         }
+
+        GlobalVariables.updateTimer = true;
 
         // hide load dialog
         loadDialog.SetActive(false);
